@@ -47,6 +47,11 @@ namespace VALRELIO.Services.TrustManagement.Tests
 		private readonly IPlatformService _platforms = (IPlatformService)Activator.CreateInstance(typeof(PlatformService), true);
 		private readonly IPlatformRelationService _relations = (IPlatformRelationService)Activator.CreateInstance(typeof(PlatformRelationService), true);
 
+		private static string States(PlatformWithState[] platforms)
+		{
+			return string.Join(" ", platforms.Select(p => p.PlatformCode + ":" + p.RelationState));
+		}
+
 		[Fact]
 		public void GetEntityByPlatformCodeFindsOneRowOnly()
 		{
@@ -73,6 +78,20 @@ namespace VALRELIO.Services.TrustManagement.Tests
 			Assert.Equal(2, _relations.GetEntityList(new RequestReplyCodeCriteria("P1", "P3").GetCriteria()).Single().ID);
 			Assert.Equal(2, _relations.GetEntityList(new RequestReplyCodeCriteria("P3", "P1").GetCriteria()).Single().ID);
 			Assert.Empty(_relations.GetEntityList(new RequestReplyCodeCriteria("P1", "P4").GetCriteria()));
+		}
+
+		[Fact]
+		public void QueryPlatformsGivesEachStateSeenFromTheCurrentPlatform()
+		{
+			Assert.Equal("P1:0 P2:3 P3:1 P4:0 DUP:0 DUP:0", States(_platforms.QueryPlatforms("P1")));
+			Assert.Equal("P1:3 P2:0 P3:0 P4:2 DUP:0 DUP:0", States(_platforms.QueryPlatforms("P2")));
+		}
+
+		[Fact]
+		public void GetRelationPlatByPlatformCodeKeepsOnlyConnections()
+		{
+			Assert.Equal("P2:3", States(_platforms.GetRelationPlatByPlatformCode("P1")));
+			Assert.Empty(_platforms.GetRelationPlatByPlatformCode("P3"));
 		}
 	}
 }
