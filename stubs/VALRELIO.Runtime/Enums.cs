@@ -1,6 +1,7 @@
 // Stands in for the VALRELIO runtime: enums whose items are instances registered by metadata name.
 using System;
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -18,6 +19,7 @@ namespace VALRELIO.Runtime.DataObject.Enums
 	public class VALRELIOEnum : ISerializable
 	{
 		private static readonly Dictionary<string, ArrayList> Items = new Dictionary<string, ArrayList>();
+		private static readonly ConcurrentDictionary<string, bool> ClassesRun = new ConcurrentDictionary<string, bool>();
 
 		#region Contructors
 		protected VALRELIOEnum(string metadataName, string name, string value, bool flag)
@@ -54,9 +56,18 @@ namespace VALRELIO.Runtime.DataObject.Enums
 
 		/// <summary>
 		/// The items of a metadata name in the order made. The enum class that carries that name
-		/// is initialised first, since its static fields make the items.
+		/// is initialised on the first lookup of that name, since its static fields make the items.
 		/// </summary>
 		protected internal static ArrayList InnerGetEnumItems(string metadataName)
+		{
+			ClassesRun.GetOrAdd(metadataName, RunEnumClass);
+			lock (Items)
+			{
+				return Items.TryGetValue(metadataName, out ArrayList items) ? new ArrayList(items) : new ArrayList();
+			}
+		}
+
+		private static bool RunEnumClass(string metadataName)
 		{
 			string runtimeName = typeof(VALRELIOEnum).Assembly.GetName().Name;
 			foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
@@ -73,10 +84,7 @@ namespace VALRELIO.Runtime.DataObject.Enums
 					}
 				}
 			}
-			lock (Items)
-			{
-				return Items.TryGetValue(metadataName, out ArrayList items) ? new ArrayList(items) : new ArrayList();
-			}
+			return true;
 		}
 	}
 

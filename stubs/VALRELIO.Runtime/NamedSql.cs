@@ -1,5 +1,6 @@
 // Stands in for the VALRELIO runtime: named SQL statements read from the modules' embedded maps.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -25,11 +26,18 @@ namespace VALRELIO.Runtime.NamedSql
 {
 	/// <summary>
 	/// Finds a statement "Map.Id" in the resource "Map.xml" of a loaded assembly: the element
-	/// whose id attribute is Id. Each #Name# in its text is bound from the parameter Name.
+	/// whose id attribute is Id, read once. Each #Name# in its text is bound from the parameter Name.
 	/// </summary>
 	public static class NamedSqlUtils
 	{
+		private static readonly ConcurrentDictionary<string, string> Statements = new ConcurrentDictionary<string, string>();
+
 		public static ISqlStatementExecutor GetExecutor(string dsName, string statementName)
+		{
+			return new StatementExecutor(dsName, Statements.GetOrAdd(statementName, FindStatement));
+		}
+
+		private static string FindStatement(string statementName)
 		{
 			int dot = statementName.LastIndexOf('.');
 			string resourceName = statementName.Substring(0, dot) + ".xml";
@@ -41,7 +49,7 @@ namespace VALRELIO.Runtime.NamedSql
 					XElement statement = stream == null ? null : XDocument.Load(stream).Descendants().FirstOrDefault(e => (string)e.Attribute("id") == id);
 					if (statement != null)
 					{
-						return new StatementExecutor(dsName, Regex.Replace(statement.Value, "#(\\w+)#", "@$1"));
+						return Regex.Replace(statement.Value, "#(\\w+)#", "@$1");
 					}
 				}
 			}
