@@ -49,8 +49,7 @@ namespace VALRELIO.Services.TrustManagement.Services
 		[Generated]
 		PlatformWithState[] IPlatformService.QueryPlatforms(string currentPlatformCode)
 		{
-			PlatformWithState[] result = QueryPlatforms(currentPlatformCode);
-			return result;
+			return QueryPlatforms(currentPlatformCode);
 		}
 		#endregion
 		#region Method GetRelationPlatByPlatformCode(string platformCode)
@@ -59,8 +58,7 @@ namespace VALRELIO.Services.TrustManagement.Services
 		[Generated]
 		PlatformWithState[] IPlatformService.GetRelationPlatByPlatformCode(string platformCode)
 		{
-			PlatformWithState[] result = GetRelationPlatByPlatformCode(platformCode);
-			return result;
+			return GetRelationPlatByPlatformCode(platformCode);
 		}
 		#endregion
 		#region Method GetEntityByPlatformCode(string platformCode)
@@ -69,8 +67,7 @@ namespace VALRELIO.Services.TrustManagement.Services
 		[Generated]
 		Platform IPlatformService.GetEntityByPlatformCode(string platformCode)
 		{
-			Platform result = GetEntityByPlatformCode(platformCode);
-			return result;
+			return GetEntityByPlatformCode(platformCode);
 		}
 		#endregion
 		#region Method ExistByPlatformCode(string platformCode)
@@ -79,8 +76,7 @@ namespace VALRELIO.Services.TrustManagement.Services
 		[Generated]
 		long IPlatformService.ExistByPlatformCode(string platformCode)
 		{
-			long result = ExistByPlatformCode(platformCode);
-			return result;
+			return ExistByPlatformCode(platformCode);
 		}
 		#endregion      
 	}
