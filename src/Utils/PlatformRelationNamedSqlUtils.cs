@@ -27,9 +27,6 @@ namespace VALRELIO.Services.TrustManagement.Utils
         /// given.
         /// </summary>
         [Generated]
-		/// <summary>
-		/// SelectStatementInfo (VALRELIO.Services.TrustManagement.PlatformRelationNamedSql.SelectStatementInfo)
-		/// </summary>
 		internal static IList<PlatformWithState> SelectStatementInfo(string CurrentPlatformCode, string dsName = "default")
 		{
 		    ISqlStatementExecutor executor = NamedSqlUtils.GetExecutor(dsName, "VALRELIO.Services.TrustManagement.PlatformRelationNamedSql.SelectStatementInfo");
